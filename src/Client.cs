@@ -122,8 +122,8 @@ public class Client : MonoBehaviour
 
     /// <summary>
     /// Scores a delivered bread against the stored request, pays coins, plays a reaction and raises
-    /// OnFoodDelivered. clientiD is used as the line slot index for the bubble and the love level
-    /// lookup.
+    /// OnFoodDelivered. clientiD is the line slot index of the bubble; the love level is the served
+    /// customer's own.
     /// </summary>
     public void GiveFood(int BreadType, int BreadSubType, int clientiD, int slotID)
     {
@@ -223,7 +223,7 @@ public class Client : MonoBehaviour
             BoardCoins.instance.SpawnAtClient(transform.position, quantity, this.shopID, slotID);
             // Level 4 is the love cap in LevelUp, so a maxed customer gets the golden heart
             // instead of love experience.
-            if (ClientsManager.instance.GetClientLoveLevel(clientiD) != 4)
+            if (ClientsManager.instance.GetClientLoveLevel(this.id) != 4)
             {
                 this.TriggerNormalHearth();
             }
