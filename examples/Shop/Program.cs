@@ -74,7 +74,7 @@ public static class Program
             }
             Animator bubble = manager.ClientRequestBubble[i];
             bool open = bubble.gameObject.activeSelf && bubble.triggers.Count > 0 && bubble.triggers[bubble.triggers.Count - 1] == "Open";
-            Console.WriteLine("slot " + i + ": customer " + client.id + " " + (eClients)client.id + (client.walking ? " walking in" : "")
+            Console.WriteLine("slot " + i + ": customer " + client.id + " " + Program.Name(ClientsManager.GetAvatar(client.id)) + (client.walking ? " walking in" : "")
                 + ", asks " + client.requestType + " of book " + client.RecipeType + " product " + client.RecipeSubType
                 + ", bubble " + (open ? "open" : "closed") + " showing " + Program.Name(requests.requestSprites[i].sprite) + " " + Program.Name(requests.requestTextures[i].texture));
         }
@@ -83,7 +83,7 @@ public static class Program
             if (client.gameObject.activeSelf && !manager.mainClients.Contains(client))
             {
                 string mood = client.mAnimator.triggers.FindLast(trigger => trigger == "happy" || trigger == "sad");
-                Console.WriteLine("customer " + client.id + " " + (eClients)client.id + (client.walking ? " walking out" : " standing") + ", " + (mood ?? "neutral"));
+                Console.WriteLine("customer " + client.id + " " + Program.Name(ClientsManager.GetAvatar(client.id)) + (client.walking ? " walking out" : " standing") + ", " + (mood ?? "neutral"));
             }
         }
         Console.WriteLine("face: " + Program.Name(requests.expression.sprite));
