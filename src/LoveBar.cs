@@ -19,6 +19,7 @@ public class LoveBar : MonoBehaviour
             ClientsManager.instance.LevelUp(client.id);
             ClientsManager.instance.SetClientLove(client.id, 0);
         }
+        UnityEngine.Debug.Log("Love: customer " + client.id + ", love " + ClientsManager.instance.GetClientLove(client.id) + ", level " + ClientsManager.instance.GetClientLoveLevel(client.id));
         ClientsManager.TryingSpawningLove = false;
     }
 }

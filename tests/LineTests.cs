@@ -226,6 +226,7 @@ public class LineTests
         ClientsManager manager = Shop.Open(true);
         ClientsManager.NextClientTime = DateTime.Now.AddHours(1.0);
         EngineLoop.Step();
+        Assert.True(manager.WaitTimeBubble.gameObject.activeSelf);
         double[] gaps = new double[] { 10.0, 20.0, 30.0 };
         for (int trip = 0; trip < 4; trip++)
         {
@@ -241,6 +242,7 @@ public class LineTests
             }
         }
         Assert.True(ClientsManager.isShopOpen);
+        Assert.False(manager.WaitTimeBubble.gameObject.activeSelf);
         Assert.Equal("Open", Shop.LastTrigger(manager.doorAnimator));
         Assert.NotNull(manager.mainClients[0]);
     }

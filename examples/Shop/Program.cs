@@ -11,6 +11,8 @@ public static class Program
     public static void Main()
     {
         ClientsManager manager = ShopScene.Build();
+        // The engine runs its first frame, and so every Start, before it shows anything.
+        EngineLoop.Step();
         Console.WriteLine("Commands: wait SECONDS, serve SLOT BOOK PRODUCT, bell, reset, pause, resume, look, quit");
         string line;
         while ((line = Console.ReadLine()) != null)
@@ -26,7 +28,14 @@ public static class Program
                         EngineLoop.Run(float.Parse(words[1], CultureInfo.InvariantCulture));
                         break;
                     case "serve":
-                        bool served = manager.DropSlotIngredient(int.Parse(words[2]), int.Parse(words[3]), int.Parse(words[1]), 0);
+                        int slot = int.Parse(words[1]), book = int.Parse(words[2]), product = int.Parse(words[3]);
+                        // A drag only drops a product that exists on one of the counter's slots.
+                        if (slot < 0 || slot >= manager.mainClients.Count || book < 0 || book > 4 || product < 0 || product >= Recipes.GetRecipe(book).products.Count)
+                        {
+                            Console.WriteLine("Refused: there is no such slot, book or product (slots 0-2, books 0-4, products 0-2)");
+                            break;
+                        }
+                        bool served = manager.DropSlotIngredient(book, product, slot, 0);
                         Console.WriteLine(served ? "Served" : "Refused: nobody is waiting in that slot");
                         break;
                     case "bell":
@@ -86,7 +95,7 @@ public static class Program
                 Console.WriteLine("customer " + client.id + " " + Program.Name(ClientsManager.GetAvatar(client.id)) + (client.walking ? " walking out" : " standing") + ", " + (mood ?? "neutral"));
             }
         }
-        Console.WriteLine("face: " + Program.Name(requests.expression.sprite));
+        Console.WriteLine("face: " + Program.Name(requests.expression.sprite) + (manager.goldenHearth.activeSelf ? ", golden heart" : ""));
         Console.WriteLine("balloon: " + (manager.NpcBalloon.gameObject.activeSelf ? manager.NpcBalloon.text.text : "-"));
         Console.WriteLine("wait: " + (manager.WaitTimeBubble.gameObject.activeSelf ? manager.WaitTimeBubble.text.text : "-"));
         Console.WriteLine("door: " + manager.doorAnimator.triggers.FindLast(trigger => true) + ", bunny " + (manager.bunnyAnimator.bools.ContainsKey("IsSleeping") && manager.bunnyAnimator.bools["IsSleeping"] ? "asleep" : "awake"));
