@@ -185,8 +185,8 @@ public class Client : MonoBehaviour
                     flag = false;
                 }
                 break;
-            // The locked request types and Any leave flag false, so they pay the small reward and
-            // play the sad reaction.
+            // The locked request types leave flag false, so they pay the small reward and play the
+            // sad reaction.
             case eRequests.LockedColor:
                 UnityEngine.Debug.LogError("Haven't done this yet");
                 break;
@@ -213,6 +213,7 @@ public class Client : MonoBehaviour
                 UnityEngine.Debug.Log("Any Result Succesful");
                 ClientRequestsData.instance.orderBubbles[clientiD].GetComponent<Animator>().SetBool("AnyAnimation", false);
                 this.mAnimator.SetTrigger("happy");
+                flag = true;
                 break;
         }
 

@@ -228,9 +228,9 @@ public class ClientsManager : MonoBehaviour
             // Must run before the slot is nulled because the coroutine holds the client reference.
             this.WaitToCallNextClient(this.mainClients[clientID]);
             this.mainClients[clientID] = null;
-            // The bubble is cached because WaitUntilDeactivate and ResetRequestBubble run later
-            // via Invoke with no slot argument.
-            this.gameObj = this.ClientRequestBubble[clientID];
+            // The bubble is queued because WaitUntilDeactivate and ResetRequestBubble run later
+            // via Invoke with no slot argument, one call each per drop and in drop order.
+            this.gameObj.Enqueue(this.ClientRequestBubble[clientID]);
             
             this.mainClients[clientID] = null;
             base.Invoke("WaitUntilDeactivate", 0.4f);
@@ -246,10 +246,6 @@ public class ClientsManager : MonoBehaviour
 
     public void WaitToCallNextClient(Client client)
     {
-        if (this.WaitClientRoutine != null)
-        {
-            this.StopCoroutine(this.WaitClientRoutine);
-        }
         this.WaitClientRoutine = this.WaitBFDToFinish(client);
         this.StartCoroutine(this.WaitClientRoutine);
     }
@@ -317,7 +313,9 @@ public class ClientsManager : MonoBehaviour
 
     private void WaitUntilDeactivate()
     {
-        this.gameObj.SetTrigger("Open");
+        Animator bubble = this.gameObj.Dequeue();
+        bubble.SetTrigger("Open");
+        this.openBubbles.Enqueue(bubble);
         ClientRequestsData.instance.SetExpression(isHappy);
         this.NpcBalloon.gameObject.SetActive(false);
         Invoke("ResetRequestBubble", 1.9f);
@@ -325,7 +323,7 @@ public class ClientsManager : MonoBehaviour
 
     private void ResetRequestBubble()
     {
-        gameObj.SetTrigger("Close");
+        this.openBubbles.Dequeue().SetTrigger("Close");
         ClientRequestsData.instance.ResetBubble();
     }
 
@@ -821,7 +819,9 @@ public class ClientsManager : MonoBehaviour
 
     public static int currentSlotDraged;
 
-    private Animator gameObj;
+    private Queue<Animator> gameObj = new Queue<Animator>();
+
+    private Queue<Animator> openBubbles = new Queue<Animator>();
 
     public static bool TryingSpawningLove;
 

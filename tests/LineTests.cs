@@ -106,6 +106,13 @@ public class LineTests
         Assert.True(missed.canAppear);
         Assert.Equal(1, missed.RequestSteps);
         Assert.DoesNotContain(null, manager.mainClients);
+
+        // Two customers served in the same frame both walk out.
+        Client first = manager.mainClients[0];
+        Client second = manager.mainClients[2];
+        Assert.True(Shop.ServeMatch(manager, 0) && Shop.ServeMatch(manager, 2));
+        EngineLoop.Run(9f);
+        Assert.False(first.gameObject.activeSelf || second.gameObject.activeSelf);
     }
 
     [Fact]
@@ -127,7 +134,7 @@ public class LineTests
             new object[] { eRequests.ColorShape, 1, 2, false },
             new object[] { eRequests.Result, 1, 0, true },
             new object[] { eRequests.Result, 1, 1, false },
-            new object[] { eRequests.Any, 1, 0, false },
+            new object[] { eRequests.Any, 1, 0, true },
             new object[] { eRequests.LockedColor, 1, 0, false }
         };
         foreach (object[] delivery in cases)
