@@ -91,7 +91,7 @@ public class LineTests
         Assert.False(manager.DropSlotIngredient(1, 0, 0, 0));
         EngineLoop.Run(1f);
         int coins = Inventory.Coins;
-        missed.RequestSteps = 2;
+        missed.FillData(1, 0, eRequests.Result, 2);
         Assert.True(manager.DropSlotIngredient(2, 0, 1, 0));
         Assert.Equal(coins + 1, Inventory.Coins);
         Assert.Equal("sad", Shop.LastTrigger(missed.mAnimator));
