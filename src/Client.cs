@@ -246,11 +246,7 @@ public class Client : MonoBehaviour
         ClientsManager.instance.isHappy = flag;
         // Marks the customer as served so FillClientsList will not seat it again until re-enabled.
         this.canAppear = false;
-        ClientCall onFoodDelivered = Client.OnFoodDelivered;
-        if (onFoodDelivered != null)
-        {
-            onFoodDelivered.Invoke(this);
-        }
+        Client.OnFoodDelivered?.Invoke(this);
     }
 
     public void TriggerNormalHearth()

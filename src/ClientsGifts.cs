@@ -35,13 +35,7 @@ public static class ClientsGifts
 	/// </summary>
 	public static Sprite GetGiftSprite(int ClientID, int GiftID)
 	{
-		return Resources.Load<Sprite>(string.Concat(new object[]
-		{
-			"Clients/Client_",
-			ClientID,
-			"/Gifts/Gift_",
-			GiftID
-		}));
+		return Resources.Load<Sprite>("Clients/Client_" + ClientID + "/Gifts/Gift_" + GiftID);
 	}
 
 	public static void UnloadGiftSprite(Sprite SpriteToUnload)
@@ -54,8 +48,7 @@ public static class ClientsGifts
 		// Example key for customer 2, gift 1: "Customer_2_Trinket_1". Only the English column is
 		// returned.
 		string key = "Customer_" + ClientID + "_Trinket_" + GiftID;
-		string _EN = Google2u.Customer_Trinkets.Instance.GetRow(key)._EN;
-		return _EN;
+		return Google2u.Customer_Trinkets.Instance.GetRow(key)._EN;
 	}
 
 	/// <summary>

@@ -188,13 +188,11 @@ public class ClientsManager : MonoBehaviour
             this.mainClients[0].storeActive = false;
             PlayerPrefs.SetInt("FirstClient", 1);
             this.mainClients[0].RequestSteps = 1;
-            // Fills book 1, product 2 as an exact result request. num below must stay equal to
-            // this product index.
+            // Fills book 1, product 2 as an exact result request.
             this.mainClients[0].FillData(1, 2, eRequests.Result, 1);
-            int num = 2;
-            ClientRequestsData.instance.SetResultRequest(Recipes.GetRecipe(this.mainClients[0].RecipeType), 0, Recipes.GetRecipe(this.mainClients[0].RecipeType).products[num].GetSprite());
+            ClientRequestsData.instance.SetResultRequest(Recipes.GetRecipe(this.mainClients[0].RecipeType), 0, Recipes.GetRecipe(this.mainClients[0].RecipeType).products[this.mainClients[0].RecipeSubType].GetSprite());
             this.mainClients[0].storeActive = true;
-            this.mainClients[0].MoveToPath(this.MainClientNode[0], 1.8f, new Action<Client>(this.ClientBubble), null);
+            this.mainClients[0].MoveToPath(this.MainClientNode[0], 1.8f, this.ClientBubble);
             this.mainClients[0].EnableGameClient();
             this.tutItt++;
         }
@@ -231,14 +229,8 @@ public class ClientsManager : MonoBehaviour
             // The bubble is queued because WaitUntilDeactivate and ResetRequestBubble run later
             // via Invoke with no slot argument, one call each per drop and in drop order.
             this.gameObj.Enqueue(this.ClientRequestBubble[clientID]);
-            
-            this.mainClients[clientID] = null;
-            base.Invoke("WaitUntilDeactivate", 0.4f);
-            ClientManagerCall onIngredientDrop = ClientsManager.OnIngredientDrop;
-            if (onIngredientDrop != null)
-            {
-                onIngredientDrop();
-            }
+            this.Invoke("WaitUntilDeactivate", 0.4f);
+            ClientsManager.OnIngredientDrop?.Invoke();
             return true;
         }
         return false;
@@ -270,7 +262,7 @@ public class ClientsManager : MonoBehaviour
         client.RequestSteps--;
         if (client.RequestSteps <= 0)
         {
-            client.SendToHide(BackNode, 0f, new Action(this.CallNextClient));
+            client.SendToHide(BackNode, 0f, this.CallNextClient);
         }
         else
         {
@@ -464,11 +456,7 @@ public class ClientsManager : MonoBehaviour
         }
         this.SetData();
         this.DrawClients();
-        ClientManagerCall shopOpen = ClientsManager.ShopOpen;
-        if (shopOpen != null)
-        {
-            shopOpen();
-        }
+        ClientsManager.ShopOpen?.Invoke();
         this.bunnyAnimator.SetBool("IsSleeping", false);
         ClientsManager.isShopOpen = true;
     }
@@ -506,7 +494,7 @@ public class ClientsManager : MonoBehaviour
             };
             string gameText = LanguageWizard.GetGameText(array[UnityEngine.Random.Range(0, array.Length)]);
             // The delay is truncated to whole seconds.
-            Hyper.Notifications.CreateNotification(((int)timeSpan.TotalSeconds), gameText, "Bunny Buns");
+            Hyper.Notifications.CreateNotification((int)timeSpan.TotalSeconds, gameText, "Bunny Buns");
         }
     }
 
@@ -610,7 +598,7 @@ public class ClientsManager : MonoBehaviour
                             component.SetAnyRequest(recipe, i);
                             break;
                     }
-                    this.mainClients[i].MoveToPath(this.MainClientNode[i], 1.8f, new Action<Client>(this.ClientBubble), null);
+                    this.mainClients[i].MoveToPath(this.MainClientNode[i], 1.8f, this.ClientBubble);
                     this.mainClients[i].EnableGameClient(); 
                 }
             }
@@ -663,11 +651,7 @@ public class ClientsManager : MonoBehaviour
         Hyper.Audio.PlaySoundFromCollection(ACollectionType.DoorClosed);
         this.doorLight.SetActive(false);
         Mixes.instance.CleanTable();
-        ClientsManager.ClientManagerCall shopClosed = ClientsManager.ShopClosed;
-        if (shopClosed != null)
-        {
-            shopClosed();
-        }
+        ClientsManager.ShopClosed?.Invoke();
         ClientsManager.isShopOpen = false;
         if (SoundSettings.instance != null)
         {
@@ -708,11 +692,7 @@ public class ClientsManager : MonoBehaviour
         if (this.GetClientLoveLevel(ClientID) < 4)
         {
             HyperSave.SetFixedInt(HyperSaveNames.FixedIntKeys.ClientLoveLevel_, ClientID, this.GetClientLoveLevel(ClientID) + 1);
-            ClientsManager.ClientManagerIDCall onClientLevelUp = ClientsManager.OnClientLevelUp;
-            if (onClientLevelUp != null)
-            {
-                onClientLevelUp(ClientID);
-            }
+            ClientsManager.OnClientLevelUp?.Invoke(ClientID);
         }
         else
         {
@@ -727,16 +707,8 @@ public class ClientsManager : MonoBehaviour
         ClientRequestBubble[client.shopID].SetTrigger("Open");
         this.NpcBalloon.gameObject.SetActive(true);
         NpcBalloon.EnableBalloon(client.id);
-        ClientsManager.ClientManagerCall onClientReady = ClientsManager.OnClientReady;
-        if (onClientReady != null)
-        {
-            onClientReady();
-        }
-        ClientsManager.ClientManagerIDCall onClientRequest = ClientsManager.OnClientRequest;
-        if (onClientRequest != null)
-        {
-            onClientRequest(client.id);
-        }
+        ClientsManager.OnClientReady?.Invoke();
+        ClientsManager.OnClientRequest?.Invoke(client.id);
     }
 
     public void ForceTimeReset()
@@ -767,11 +739,7 @@ public class ClientsManager : MonoBehaviour
     private IEnumerator DelayedBell()
     {
         this.bellTriggered = true;
-        ClientsManager.ClientManagerCall onBellUsed = ClientsManager.OnBellUsed;
-        if (onBellUsed != null)
-        {
-            onBellUsed();
-        }
+        ClientsManager.OnBellUsed?.Invoke();
         yield return null;
         this.bellTriggered = false;
         yield break;
