@@ -122,27 +122,27 @@ public class Client : MonoBehaviour
 
     /// <summary>
     /// Scores a delivered bread against the stored request, pays coins, plays a reaction and raises
-    /// OnFoodDelivered. clientiD is the line slot index of the bubble; the love level is the served
+    /// OnFoodDelivered. clientID is the line slot index of the bubble; the love level is the served
     /// customer's own.
     /// </summary>
-    public void GiveFood(int BreadType, int BreadSubType, int clientiD, int slotID)
+    public void GiveFood(int BreadType, int BreadSubType, int clientID, int slotID)
     {
         // Repairs an unset or negative book before GetRecipe is called with it.
         if (this.RecipeType <= 0)
         {
             this.RecipeType = 1;
         }
-        bool flag = false;
+        bool matched = false;
         switch (this.requestType)
         {
             case eRequests.Book:
                 if (Recipes.GetRecipe(this.RecipeType) == Recipes.GetRecipe(BreadType))
                 {
-                    flag = true;
+                    matched = true;
                 }
                 else
                 {
-                    flag = false;
+                    matched = false;
                 }
                 break;
             case eRequests.Color:
@@ -150,21 +150,21 @@ public class Client : MonoBehaviour
                 // product's materials pair; shape uses the Key half.
                 if (Recipes.GetRecipe(this.RecipeType).products[this.RecipeSubType].color == Recipes.GetRecipe(BreadType).GetProductMaterials(BreadSubType).Value)
                 {
-                    flag = true;
+                    matched = true;
                 }
                 else
                 {
-                    flag = false;
+                    matched = false;
                 }
                 break;
             case eRequests.Shape:
                 if (Recipes.GetRecipe(this.RecipeType).products[this.RecipeSubType].shape == Recipes.GetRecipe(BreadType).GetProductMaterials(BreadSubType).Key)
                 {
-                    flag = true;
+                    matched = true;
                 }
                 else
                 {
-                    flag = false;
+                    matched = false;
                 }
                 break;
             case eRequests.ColorShape:
@@ -173,20 +173,20 @@ public class Client : MonoBehaviour
                     if (Recipes.GetRecipe(this.RecipeType).products[this.RecipeSubType].color == Recipes.GetRecipe(BreadType).GetProductMaterials(BreadSubType).Value)
                     {
                         UnityEngine.Debug.Log("ColorShape Result Succesful");
-                        flag = true;
+                        matched = true;
                     }
                     else
                     {
-                        flag = false;
+                        matched = false;
                     }
                 }
                 else
                 {
-                    flag = false;
+                    matched = false;
                 }
                 break;
-            // The locked request types leave flag false, so they pay the small reward and play the
-            // sad reaction.
+            // The locked request types leave matched false, so they pay the small reward and play
+            // the sad reaction.
             case eRequests.LockedColor:
                 UnityEngine.Debug.LogError("Haven't done this yet");
                 break;
@@ -195,29 +195,29 @@ public class Client : MonoBehaviour
                 break;
             case eRequests.Result:
                 UnityEngine.Debug.Log("Client: " + this.id + "*** RecipeBook: " + BreadType + "*** Product: " + BreadSubType);
-                // Only a match in both book and product sets flag; a book match with a wrong
-                // product falls through with flag still false.
+                // Only a match in both book and product sets matched; a book match with a wrong
+                // product falls through with matched still false.
                 if (Recipes.GetRecipe(this.RecipeType) == Recipes.GetRecipe(BreadType))
                 {
                     if (Recipes.GetRecipe(this.RecipeType).products[this.RecipeSubType] == Recipes.GetRecipe(BreadType).products[BreadSubType])
                     {
-                        flag = true;
+                        matched = true;
                     }
                 }
                 else
                 {
-                    flag = false;
+                    matched = false;
                 }
                 break;
             case eRequests.Any:
                 UnityEngine.Debug.Log("Any Result Succesful");
-                ClientRequestsData.instance.orderBubbles[clientiD].GetComponent<Animator>().SetBool("AnyAnimation", false);
+                ClientRequestsData.instance.orderBubbles[clientID].GetComponent<Animator>().SetBool("AnyAnimation", false);
                 this.mAnimator.SetTrigger("happy");
-                flag = true;
+                matched = true;
                 break;
         }
 
-        if (flag)
+        if (matched)
         {
             // Random.Range with ints excludes the upper bound: 8 to 14 coins for a match.
             int quantity = UnityEngine.Random.Range(8, 15);
@@ -243,7 +243,7 @@ public class Client : MonoBehaviour
             // Clears the flag WaitBFDToFinish polls, since no love is spawned on a miss.
             ClientsManager.TryingSpawningLove = false;
         }
-        ClientsManager.instance.isHappy = flag;
+        ClientsManager.instance.isHappy = matched;
         // Marks the customer as served so FillClientsList will not seat it again until re-enabled.
         this.canAppear = false;
         Client.OnFoodDelivered?.Invoke(this);

@@ -228,7 +228,7 @@ public class ClientsManager : MonoBehaviour
             this.mainClients[clientID] = null;
             // The bubble is queued because WaitUntilDeactivate and ResetRequestBubble run later
             // via Invoke with no slot argument, one call each per drop and in drop order.
-            this.gameObj.Enqueue(this.ClientRequestBubble[clientID]);
+            this.droppedBubbles.Enqueue(this.ClientRequestBubble[clientID]);
             this.Invoke("WaitUntilDeactivate", 0.4f);
             ClientsManager.OnIngredientDrop?.Invoke();
             return true;
@@ -305,7 +305,7 @@ public class ClientsManager : MonoBehaviour
 
     private void WaitUntilDeactivate()
     {
-        Animator bubble = this.gameObj.Dequeue();
+        Animator bubble = this.droppedBubbles.Dequeue();
         bubble.SetTrigger("Open");
         this.openBubbles.Enqueue(bubble);
         ClientRequestsData.instance.SetExpression(isHappy);
@@ -352,7 +352,7 @@ public class ClientsManager : MonoBehaviour
     /// </summary>
     private void FillClientsList()
     {
-        bool flag = false;
+        bool alreadySeated = false;
         for (int i = 0; i < this.clients.Count; i++)
         {
             if (this.clients[i].canAppear)
@@ -362,16 +362,16 @@ public class ClientsManager : MonoBehaviour
                 {
                     break;
                 }
-                flag = false;
+                alreadySeated = false;
                 for (int i2 = 0; i2 < this.mainClients.Count; i2++)
                 {
                     if (this.mainClients[i2] == this.clients[i])
                     {
-                        flag = true;
+                        alreadySeated = true;
                         break;
                     }
                 }
-                if (!flag && this.mainClients[emptyMainSlot] == null)
+                if (!alreadySeated && this.mainClients[emptyMainSlot] == null)
                 {
                     this.mainClients[emptyMainSlot] = this.clients[i];
                     this.mainClients[emptyMainSlot].shopID = emptyMainSlot;
@@ -432,7 +432,7 @@ public class ClientsManager : MonoBehaviour
             PlayerPrefs.SetInt("TotalTrips", PlayerPrefs.GetInt("TotalTrips") + 1);
             this.SetClientCount(this.MaxLineSize);
         }
-        List<int> list = new List<int>();
+        List<int> eligible = new List<int>();
         for (int i = 0; i < this.clients.Count; i++)
         {
             if (this.clients[i] != null)
@@ -442,17 +442,17 @@ public class ClientsManager : MonoBehaviour
                 {
                     continue;
                 }
-                list.Add(i);
+                eligible.Add(i);
             }
         }
         this.SetAllClientsFalse();
         // Needs ClientsCount at or below the number of eligible customers, or Random.Range(0, 0)
-        // returns 0 and list[0] is read from an empty list.
+        // returns 0 and eligible[0] is read from an empty list.
         for (int i = 0; i < this.ClientsCount; i++)
         {
-            int index = UnityEngine.Random.Range(0, list.Count);
-            this.clients[list[index]].canAppear = true;
-            list.RemoveAt(index);
+            int index = UnityEngine.Random.Range(0, eligible.Count);
+            this.clients[eligible[index]].canAppear = true;
+            eligible.RemoveAt(index);
         }
         this.SetData();
         this.DrawClients();
@@ -478,7 +478,7 @@ public class ClientsManager : MonoBehaviour
         if (SoundSettings.CanNotify() && ClientsManager.NextClientTime > DateTime.Now)
         {
             TimeSpan timeSpan = ClientsManager.NextClientTime - DateTime.Now;
-            string[] array = new string[]
+            string[] wakeupKeys = new string[]
             {
                 "Notification_Wakeup_0",
                 "Notification_Wakeup_1",
@@ -492,7 +492,7 @@ public class ClientsManager : MonoBehaviour
                 "Notification_Wakeup_9",
                 "Notification_Wakeup_10"
             };
-            string gameText = LanguageWizard.GetGameText(array[UnityEngine.Random.Range(0, array.Length)]);
+            string gameText = LanguageWizard.GetGameText(wakeupKeys[UnityEngine.Random.Range(0, wakeupKeys.Length)]);
             // The delay is truncated to whole seconds.
             Hyper.Notifications.CreateNotification((int)timeSpan.TotalSeconds, gameText, "Bunny Buns");
         }
@@ -565,24 +565,24 @@ public class ClientsManager : MonoBehaviour
                 if (!this.mainClients[i].storeActive)
                 {
                     RecipeData recipe = Recipes.GetRecipe(this.mainClients[i].RecipeType);
-                    ClientRequestsData component = base.GetComponent<ClientRequestsData>();
+                    ClientRequestsData requestsData = this.GetComponent<ClientRequestsData>();
                     int recipeSubType = this.mainClients[i].RecipeSubType;
                     this.mainClients[i].storeActive = true;
                     switch (this.mainClients[i].requestType)
                     {
                         case eRequests.ColorShape:
                             UnityEngine.Debug.Log("Color/Shape Request");
-                            component.SetShapeColorRequest(recipe, i, recipe.products[recipeSubType].shape, recipe.products[recipeSubType].color);
+                            requestsData.SetShapeColorRequest(recipe, i, recipe.products[recipeSubType].shape, recipe.products[recipeSubType].color);
                             break;
                         case eRequests.Shape:
-                            component.GetClientFeelSprite(recipe, recipe.products[recipeSubType].shape, i);
+                            requestsData.GetClientFeelSprite(recipe, recipe.products[recipeSubType].shape, i);
                             break;
                         case eRequests.Color:
-                            this.RequestPreviewTexture[i].texture = component.GetClientFillColor(recipe, recipe.products[recipeSubType].color, i);
+                            this.RequestPreviewTexture[i].texture = requestsData.GetClientFillColor(recipe, recipe.products[recipeSubType].color, i);
                             break;
                         case eRequests.Book:
                             UnityEngine.Debug.Log("Book Request");
-                            component.SetBookRequest(recipe, i);
+                            requestsData.SetBookRequest(recipe, i);
                             break;
                         case eRequests.LockedColor:
                             UnityEngine.Debug.LogError("Haven't done this yet. Don't know where the locked info is");
@@ -591,11 +591,11 @@ public class ClientsManager : MonoBehaviour
                             UnityEngine.Debug.LogError("Haven't done this yet. Don't know where the locked info is");
                             break;
                         case eRequests.Result:
-                            component.SetResultRequest(recipe, i, recipe.products[recipeSubType].GetSprite());
+                            requestsData.SetResultRequest(recipe, i, recipe.products[recipeSubType].GetSprite());
                             break;
                         case eRequests.Any:
                             UnityEngine.Debug.LogError("Sam has to make this animation, and I have to make a script to randomly change the sprite");
-                            component.SetAnyRequest(recipe, i);
+                            requestsData.SetAnyRequest(recipe, i);
                             break;
                     }
                     this.mainClients[i].MoveToPath(this.MainClientNode[i], 1.8f, this.ClientBubble);
@@ -603,22 +603,22 @@ public class ClientsManager : MonoBehaviour
                 }
             }
         }
-        int num2 = 0;
+        int notAppearing = 0;
         for (int j = 0; j < this.clients.Count; j++)
         {
             if (!this.clients[j].canAppear)
             {
-                num2++;
+                notAppearing++;
             }
         }
-        UnityEngine.Debug.Log(num2 + this.clients.Count);
+        UnityEngine.Debug.Log(notAppearing + this.clients.Count);
         // The crowd leaves when exactly one customer remains eligible.
-        if (num2 + 1 == this.clients.Count)
+        if (notAppearing + 1 == this.clients.Count)
         {
             this.doorCrowd.SetTrigger("Exit");
         }
         // Closing is suppressed during the first tutorial even with nobody left.
-        if (num2 >= this.clients.Count && !TutorialManager.isFirstTutorial)
+        if (notAppearing >= this.clients.Count && !TutorialManager.isFirstTutorial)
         {
             this.CloseShop();
         }
@@ -787,7 +787,7 @@ public class ClientsManager : MonoBehaviour
 
     public static int currentSlotDraged;
 
-    private Queue<Animator> gameObj = new Queue<Animator>();
+    private Queue<Animator> droppedBubbles = new Queue<Animator>();
 
     private Queue<Animator> openBubbles = new Queue<Animator>();
 
