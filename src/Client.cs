@@ -67,11 +67,11 @@ public class Client : MonoBehaviour
     {
         get
         {
-            return HyperSave.GetFixedInt(HyperSaveNames.FixedIntKeys.ClientEnabled_, id) == 0 ? false : true;
+            return HyperSave.GetFixedInt(HyperSaveNames.FixedIntKeys.ClientEnabled_, id) != 0;
         }
         set
         {
-            if (value == true)
+            if (value)
             {
                 HyperSave.SetFixedInt(HyperSaveNames.FixedIntKeys.ClientEnabled_, id, 1);
             }
@@ -300,14 +300,14 @@ public class Client : MonoBehaviour
     public void MoveToPath(Transform node, float delay, Action<Client> OnPathEndCall = null, Action SecondOnPathEndCall = null)
     {
         this.StopAllCoroutines();
-        base.transform.position = ClientsManager.instance.MainClientNode[0].transform.position;
-        if (node.position.x < base.transform.position.x)
+        this.transform.position = ClientsManager.instance.MainClientNode[0].transform.position;
+        if (node.position.x < this.transform.position.x)
         {
-            base.transform.localScale = new Vector3(-Mathf.Abs(base.transform.localScale.x), base.transform.localScale.y, base.transform.localScale.z);
+            this.transform.localScale = new Vector3(-Mathf.Abs(this.transform.localScale.x), this.transform.localScale.y, this.transform.localScale.z);
         }
         else
         {
-            base.transform.localScale = new Vector3(Mathf.Abs(base.transform.localScale.x), base.transform.localScale.y, base.transform.localScale.z);
+            this.transform.localScale = new Vector3(Mathf.Abs(this.transform.localScale.x), this.transform.localScale.y, this.transform.localScale.z);
         }
         this.gameObject.SetActive(true);
         this.StartCoroutine(this.MoveRoutine(node, delay, OnPathEndCall, SecondOnPathEndCall));
@@ -322,9 +322,9 @@ public class Client : MonoBehaviour
         this.walking = true;
         yield return new WaitForSeconds(delay);
         this.mAnimator.SetTrigger("walk");
-        while (base.transform.position != Target.position)
+        while (this.transform.position != Target.position)
         {
-            base.transform.position = Vector3.MoveTowards(base.transform.position, Target.position, 0.05f);
+            this.transform.position = Vector3.MoveTowards(this.transform.position, Target.position, 0.05f);
             yield return new WaitForFixedUpdate();
         }
         // Callbacks run before the idle trigger and before walking is cleared, so they still see
@@ -341,6 +341,5 @@ public class Client : MonoBehaviour
         // Any arrival, including leaving through the back node, records the customer as shown.
         ClientsManager.instance.TriggerClientShown(this.id);
         this.walking = false;
-        yield break;
     }
 }

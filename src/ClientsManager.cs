@@ -276,7 +276,6 @@ public class ClientsManager : MonoBehaviour
                 this.StartCoroutine(this.AskNewRequest(client));
             }
         }
-        yield break;
     }
 
     private IEnumerator AskNewRequest(Client client)
@@ -289,7 +288,6 @@ public class ClientsManager : MonoBehaviour
 
         client.mAnimator.SetTrigger("neutral");
         DrawClients();
-        yield break;
     }
 
     public void CallNextClient()
@@ -385,7 +383,6 @@ public class ClientsManager : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
         Mixes.instance.SpriteMix[0].gameObject.SetActive(true);
-        yield break;
     }
 
     /// <summary>
@@ -742,7 +739,6 @@ public class ClientsManager : MonoBehaviour
         ClientsManager.OnBellUsed?.Invoke();
         yield return null;
         this.bellTriggered = false;
-        yield break;
     }
 
     /// <summary>
